@@ -25,6 +25,7 @@ namespace Eldetec.ExcelToXML.Tests
                     Field<TabControl>(form, "tabEldetec").TabPages.Cast<TabPage>().Select(p => p.Text));
                 Assert.NotNull(Field<Button>(form, "btnHelp").Image);
                 Assert.NotNull(Field<Button>(form, "btnExcel").Image);
+                Assert.NotEmpty(Field<DataGridView>(form, "grdCariler").Columns);
             }
         }
     }

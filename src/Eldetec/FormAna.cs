@@ -48,6 +48,12 @@ namespace Eldetec.ExcelToXML
             Icon = Resources.eldetec;
             lblFileName.Text = string.Empty;
 
+            SourceCari.DataSource = typeof(CariHesap);
+            SourceUrun.DataSource = typeof(Urunler);
+            SourceFiyat.DataSource = typeof(Fiyatlar);
+            SourceSayim.DataSource = typeof(UrunMiktar);
+            SourceMuhHesapPlani.DataSource = typeof(MuhasebeHesap);
+
             grdCariler.DataSource = SourceCari;
             grdUrunler.DataSource = SourceUrun;
             grdFiyatlar.DataSource = SourceFiyat;
