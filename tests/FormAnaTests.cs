@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
@@ -18,28 +19,50 @@ namespace Eldetec.ExcelToXML.Tests
             return (T)typeof(FormAna).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        static void SetField(FormAna form, string name, object value)
+        static void Click(FormAna form, string handler, string fileName)
         {
-            typeof(FormAna).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().Last();
+                    var button = dialog.Controls.OfType<Button>().FirstOrDefault(p => p.Text == "Open" || p.Text == "Save");
+                    if (button != null)
+                    {
+                        dialog.Controls.OfType<ComboBox>().First(p => p.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                        dialog.BeginInvoke((MethodInvoker)button.PerformClick);
+                    }
+                    else if (dialog != form)
+                        dialog.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                typeof(FormAna).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+            }
+            Application.DoEvents();
         }
 
         static FormAna Read()
         {
             var form = new FormAna();
-            SetField(form, "cariler", new XMLCariHesap { CariHesapListesi = new List<CariHesap>() });
-            SetField(form, "stoklar", new XMLUrunler { UrunListesi = new List<Urunler>() });
-            SetField(form, "fiyatlar", new XMLFiyatlar { FiyatListesi = new List<Fiyatlar>() });
-            SetField(form, "stokSayim", new XMLUrunMiktar { DepoListesi = new List<UrunMiktar>() });
-            SetField(form, "muhHesapPlan", new XMLMuhasebeHesap { MuhasebeHesapListesi = new List<MuhasebeHesap>() });
-            typeof(FormAna).GetMethod("AsyncCall", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { WorkbookPath });
+            form.Show();
+            Click(form, "btnSec_Click", WorkbookPath);
             return form;
         }
 
         [Fact]
-        public void Read_FillsEachSheetsRows()
+        public void Read_FillsEachSheetsRowsAndTitleOnTheFormsThread()
         {
-            using (var form = Read())
+            using (var form = new FormAna())
             {
+                form.Show();
+                var title = Field<ToolStripStatusLabel>(form, "tollBar_Title");
+                var threads = new List<int>();
+                title.TextChanged += (sender, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+                Click(form, "btnSec_Click", WorkbookPath);
+
+                Assert.Equal("Okunan Muhasbe Hesap Plani: 2", title.Text);
+                Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads.Distinct());
+
                 var cariler = Field<XMLCariHesap>(form, "cariler").CariHesapListesi;
                 Assert.Equal(new[] { "C001", "C002" }, cariler.Select(p => p.Kod));
                 Assert.Equal(new[] { 1, 2 }, cariler.Select(p => p.Sira));
@@ -86,7 +109,7 @@ namespace Eldetec.ExcelToXML.Tests
         }
 
         [Fact]
-        public void Save_XMLSerializeDataOfWhatWasRead()
+        public void Save_XMLSerializeDataOfWhatWasReadAndOverwriteTheFile()
         {
             using (var form = Read())
             {
@@ -103,6 +126,12 @@ namespace Eldetec.ExcelToXML.Tests
 
                 var hesap = XDocument.Parse(form.XMLSerializeData(Field<XMLMuhasebeHesap>(form, "muhHesapPlan")));
                 Assert.Equal(2, hesap.Root.Elements("Account").Count());
+
+                var path = Path.Combine(Path.GetTempPath(), "Eldetec.ExcelToXML.Tests.xml");
+                File.Delete(path);
+                Click(form, "btnSave_Click", path);
+                Click(form, "btnSave_Click", path);
+                Assert.Equal(new[] { "C001", "C002" }, XDocument.Load(path).Root.Elements("Company").Select(p => p.Element("Kod").Value));
             }
         }
 

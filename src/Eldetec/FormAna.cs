@@ -34,8 +34,6 @@ namespace Eldetec.ExcelToXML
         {
             InitializeComponent();
 
-            CheckForIllegalCrossThreadCalls = false;
-
             toolTip.SetToolTip(btnHelp, "Yardım Dökümanını Aç");
             toolTip.SetToolTip(btnSec, "Excel Dosyasını Seç");
             toolTip.SetToolTip(btnSave, "Verile XML dosyası olarak kaydeder.");
@@ -301,13 +299,13 @@ namespace Eldetec.ExcelToXML
                             Aciklama = rdr[18].ToString()
                         });
 
-                        tollBar_Title.Text = string.Format("Okunan Cari : {0}", sira.ToString());
-                        statusBar.Refresh();
+                        var title = string.Format("Okunan Cari : {0}", sira.ToString());
+                        BeginInvoke((MethodInvoker)(() => { tollBar_Title.Text = title; statusBar.Refresh(); }));
                     }
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(this, ex.Message);
+                    BeginInvoke((MethodInvoker)(() => MessageBox.Show(this, ex.Message)));
                 }
                 finally
                 {
@@ -319,7 +317,7 @@ namespace Eldetec.ExcelToXML
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message);
+                BeginInvoke((MethodInvoker)(() => MessageBox.Show(this, ex.Message)));
             }
         }
 
@@ -374,13 +372,13 @@ namespace Eldetec.ExcelToXML
 
                         stoklar.UrunListesi.Add(stok);
 
-                        tollBar_Title.Text = string.Format("Okunan Stok : {0}", sira.ToString());
-                        statusBar.Refresh();
+                        var title = string.Format("Okunan Stok : {0}", sira.ToString());
+                        BeginInvoke((MethodInvoker)(() => { tollBar_Title.Text = title; statusBar.Refresh(); }));
                     }
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(this, ex.Message);
+                    BeginInvoke((MethodInvoker)(() => MessageBox.Show(this, ex.Message)));
                 }
                 finally
                 {
@@ -392,7 +390,7 @@ namespace Eldetec.ExcelToXML
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message);
+                BeginInvoke((MethodInvoker)(() => MessageBox.Show(this, ex.Message)));
             }
         }
 
@@ -426,13 +424,13 @@ namespace Eldetec.ExcelToXML
                             Iskonto = count < 6 ? null : ToNullDec(rdr[5].ToString(), 2)
                         });
 
-                        tollBar_Title.Text = string.Format("Okunan Stok : {0}", sira.ToString());
-                        statusBar.Refresh();
+                        var title = string.Format("Okunan Stok : {0}", sira.ToString());
+                        BeginInvoke((MethodInvoker)(() => { tollBar_Title.Text = title; statusBar.Refresh(); }));
                     }
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(this, ex.Message);
+                    BeginInvoke((MethodInvoker)(() => MessageBox.Show(this, ex.Message)));
                 }
                 finally
                 {
@@ -444,7 +442,7 @@ namespace Eldetec.ExcelToXML
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message);
+                BeginInvoke((MethodInvoker)(() => MessageBox.Show(this, ex.Message)));
             }
         }
 
@@ -475,13 +473,13 @@ namespace Eldetec.ExcelToXML
                         };
                         stokSayim.DepoListesi.Add(model);
 
-                        tollBar_Title.Text = string.Format("Okunan Stok : {0}", sira.ToString());
-                        statusBar.Refresh();
+                        var title = string.Format("Okunan Stok : {0}", sira.ToString());
+                        BeginInvoke((MethodInvoker)(() => { tollBar_Title.Text = title; statusBar.Refresh(); }));
                     }
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(this, ex.Message);
+                    BeginInvoke((MethodInvoker)(() => MessageBox.Show(this, ex.Message)));
                 }
                 finally
                 {
@@ -493,7 +491,7 @@ namespace Eldetec.ExcelToXML
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message);
+                BeginInvoke((MethodInvoker)(() => MessageBox.Show(this, ex.Message)));
             }
         }
 
@@ -525,13 +523,13 @@ namespace Eldetec.ExcelToXML
                         };
                         muhHesapPlan.MuhasebeHesapListesi.Add(model);
 
-                        tollBar_Title.Text = string.Format("Okunan Muhasbe Hesap Plani: {0}", sira.ToString());
-                        statusBar.Refresh();
+                        var title = string.Format("Okunan Muhasbe Hesap Plani: {0}", sira.ToString());
+                        BeginInvoke((MethodInvoker)(() => { tollBar_Title.Text = title; statusBar.Refresh(); }));
                     }
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(this, ex.Message);
+                    BeginInvoke((MethodInvoker)(() => MessageBox.Show(this, ex.Message)));
                 }
                 finally
                 {
@@ -543,7 +541,7 @@ namespace Eldetec.ExcelToXML
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message);
+                BeginInvoke((MethodInvoker)(() => MessageBox.Show(this, ex.Message)));
             }
         }
 
@@ -615,9 +613,7 @@ namespace Eldetec.ExcelToXML
             var saveFile = new SaveFileDialog { Filter = "XML|*.xml" };
             if (saveFile.ShowDialog(this) == DialogResult.OK)
             {
-                var oSW =
-                    File.Exists(saveFile.FileName) ? File.AppendText(saveFile.FileName)
-                    : File.CreateText(saveFile.FileName);
+                var oSW = File.CreateText(saveFile.FileName);
 
                 oSW.WriteLine(xml);
                 oSW.Flush();
