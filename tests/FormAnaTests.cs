@@ -55,7 +55,7 @@ namespace Eldetec.ExcelToXML.Tests
             using (var form = new FormAna())
             {
                 form.Show();
-                var title = Field<ToolStripStatusLabel>(form, "tollBar_Title");
+                var title = Field<ToolStripStatusLabel>(form, "statusBar_Title");
                 var threads = new List<int>();
                 title.TextChanged += (sender, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
                 Click(form, "btnSec_Click", WorkbookPath);

@@ -31,7 +31,7 @@ namespace Eldetec.ExcelToXML
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormAna));
             this.statusBar = new System.Windows.Forms.StatusStrip();
-            this.tollBar_Title = new System.Windows.Forms.ToolStripStatusLabel();
+            this.statusBar_Title = new System.Windows.Forms.ToolStripStatusLabel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.btnSave = new System.Windows.Forms.Button();
@@ -74,17 +74,17 @@ namespace Eldetec.ExcelToXML
             // statusBar
             // 
             this.statusBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tollBar_Title});
+            this.statusBar_Title});
             this.statusBar.Location = new System.Drawing.Point(0, 556);
             this.statusBar.Name = "statusBar";
             this.statusBar.Size = new System.Drawing.Size(850, 22);
             this.statusBar.TabIndex = 6;
             this.statusBar.Text = "statusStrip1";
             // 
-            // tollBar_Title
+            // statusBar_Title
             // 
-            this.tollBar_Title.Name = "tollBar_Title";
-            this.tollBar_Title.Size = new System.Drawing.Size(0, 17);
+            this.statusBar_Title.Name = "statusBar_Title";
+            this.statusBar_Title.Size = new System.Drawing.Size(0, 17);
             // 
             // panel1
             // 
@@ -351,7 +351,7 @@ namespace Eldetec.ExcelToXML
         #endregion
 
         private System.Windows.Forms.StatusStrip statusBar;
-        private System.Windows.Forms.ToolStripStatusLabel tollBar_Title;
+        private System.Windows.Forms.ToolStripStatusLabel statusBar_Title;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label lblFileName;
         private System.Windows.Forms.Button btnSec;

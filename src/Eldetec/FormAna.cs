@@ -300,7 +300,7 @@ namespace Eldetec.ExcelToXML
                         });
 
                         var title = string.Format("Okunan Cari : {0}", sira.ToString());
-                        BeginInvoke((MethodInvoker)(() => tollBar_Title.Text = title));
+                        BeginInvoke((MethodInvoker)(() => statusBar_Title.Text = title));
                     }
                 }
                 catch (Exception ex)
@@ -373,7 +373,7 @@ namespace Eldetec.ExcelToXML
                         stoklar.UrunListesi.Add(stok);
 
                         var title = string.Format("Okunan Stok : {0}", sira.ToString());
-                        BeginInvoke((MethodInvoker)(() => tollBar_Title.Text = title));
+                        BeginInvoke((MethodInvoker)(() => statusBar_Title.Text = title));
                     }
                 }
                 catch (Exception ex)
@@ -425,7 +425,7 @@ namespace Eldetec.ExcelToXML
                         });
 
                         var title = string.Format("Okunan Stok : {0}", sira.ToString());
-                        BeginInvoke((MethodInvoker)(() => tollBar_Title.Text = title));
+                        BeginInvoke((MethodInvoker)(() => statusBar_Title.Text = title));
                     }
                 }
                 catch (Exception ex)
@@ -474,7 +474,7 @@ namespace Eldetec.ExcelToXML
                         stokSayim.DepoListesi.Add(model);
 
                         var title = string.Format("Okunan Stok : {0}", sira.ToString());
-                        BeginInvoke((MethodInvoker)(() => tollBar_Title.Text = title));
+                        BeginInvoke((MethodInvoker)(() => statusBar_Title.Text = title));
                     }
                 }
                 catch (Exception ex)
@@ -524,7 +524,7 @@ namespace Eldetec.ExcelToXML
                         muhHesapPlan.MuhasebeHesapListesi.Add(model);
 
                         var title = string.Format("Okunan Muhasbe Hesap Plani: {0}", sira.ToString());
-                        BeginInvoke((MethodInvoker)(() => tollBar_Title.Text = title));
+                        BeginInvoke((MethodInvoker)(() => statusBar_Title.Text = title));
                     }
                 }
                 catch (Exception ex)
