@@ -244,17 +244,17 @@ namespace Eldetec.ExcelToXML
 
         #region Methods
 
-        private void AsyncCall(object parametrer)
+        private void AsyncCall(object parameter)
         {
-            FillCariHesap(parametrer.ToString());
+            FillCariHesap(parameter.ToString());
 
-            FillUrunler(parametrer.ToString());
+            FillUrunler(parameter.ToString());
 
-            FillFiyatlar(parametrer.ToString());
+            FillFiyatlar(parameter.ToString());
 
-            FillStokSayim(parametrer.ToString());
+            FillStokSayim(parameter.ToString());
 
-            FillMuhHesapPlan(parametrer.ToString());
+            FillMuhHesapPlan(parameter.ToString());
         }
 
         private void FillCariHesap(string fileName)
