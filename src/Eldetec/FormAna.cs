@@ -459,19 +459,17 @@ namespace Eldetec.ExcelToXML
                 {
                     var rdr = selectCommand.ExecuteReader();
                     int sira = 0;
-                    var count = rdr.FieldCount;
                     while (rdr.Read())
                     {
                         if (string.IsNullOrEmpty(rdr[0].ToString()) && string.IsNullOrEmpty(rdr[1].ToString()))
                             continue;
 
-                        var model = new UrunMiktar()
+                        stokSayim.DepoListesi.Add(new UrunMiktar
                         {
                             Sira = ++sira,
                             Kod = rdr[0].ToString(),
-                            Miktar = ToDec(rdr[1].ToString(), 2),
-                        };
-                        stokSayim.DepoListesi.Add(model);
+                            Miktar = ToDec(rdr[1].ToString(), 2)
+                        });
 
                         var title = string.Format("Okunan Stok : {0}", sira.ToString());
                         BeginInvoke((MethodInvoker)(() => statusBar_Title.Text = title));
@@ -508,20 +506,17 @@ namespace Eldetec.ExcelToXML
                 {
                     var rdr = selectCommand.ExecuteReader();
                     int sira = 0;
-                    var count = rdr.FieldCount;
-
                     while (rdr.Read())
                     {
                         if (string.IsNullOrEmpty(rdr[0].ToString()) && string.IsNullOrEmpty(rdr[1].ToString()))
                             continue;
 
-                        var model = new MuhasebeHesap()
+                        muhHesapPlan.MuhasebeHesapListesi.Add(new MuhasebeHesap
                         {
                             Sira = ++sira,
                             Kod = rdr[0].ToString(),
-                            Ad = rdr[1].ToString(),
-                        };
-                        muhHesapPlan.MuhasebeHesapListesi.Add(model);
+                            Ad = rdr[1].ToString()
+                        });
 
                         var title = string.Format("Okunan Muhasbe Hesap Plani: {0}", sira.ToString());
                         BeginInvoke((MethodInvoker)(() => statusBar_Title.Text = title));
